@@ -76,7 +76,7 @@ public class Score : MonoBehaviour {
 		Debug.Log(slider1.value.ToString());
 		// Each point is worth 0.0625, so a total of 16 targets 1.0; steps of 0.015625 take four
 		// frames per point.
-		if (t && slider1.value <= (total_X)* 0.0625f) {
+		if (t && slider1.value < (total_X)* 0.0625f) {
 			slider1.value += 0.015625f;
 			Button.SetActive (false);
 		}

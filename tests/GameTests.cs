@@ -94,7 +94,7 @@ public class GameTests
 		Assert.False(score.Button.activeSelf);
 		for (int frame = 0; frame < 100; frame++)
 			Call(score, "Update");
-		Assert.InRange(score.slider1.value, 10 * 0.0625f, 10 * 0.0625f + 0.015625f);
+		Assert.Equal(10 * 0.0625f, score.slider1.value);
 
 		Application.loadedLevelName = null;
 		score.s_game(20);
